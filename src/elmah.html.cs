@@ -57,9 +57,7 @@ namespace Parsing
         static void Main(string[] args)
         {
             var (values, flags, rest) = ParserRegistry.Parser.Invoke(Tuple.Create(ListModule.OfArray(args[0].Split(',')), ListModule.OfArray(args[1].Split(',')))).Invoke(ListModule.OfArray(args[2..]));
-            Console.WriteLine(string.Join(" ", values));
-            Console.WriteLine(string.Join(" ", flags));
-            Console.WriteLine(string.Join(" ", rest));
+            Console.WriteLine(string.Join(" ", values) + "\n" + string.Join(" ", flags) + "\n" + string.Join(" ", rest));
         }
     }
 }
